@@ -9,7 +9,7 @@ using GeneratorLegitymacji.ObiektyDanych;
 using ThoughtWorks.QRCode.Codec;
 using System.Drawing.Drawing2D;
 
-namespace GeneratorLegitymacji
+namespace GeneratorLegitymacji.Widok
 {
     /// <summary>
     /// Draws the front of one card onto a print page. Every layout field is recomputed in Render

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using Npgsql;
 
@@ -10,7 +11,7 @@ namespace GeneratorLegitymacji
     static class DataBase
     {
         #region Stałe
-        private const string _ip = "db.example";
+        private static readonly string _ip = ConfigurationManager.AppSettings["SerwerBazy"];
         private const string _user = "php_legitymacje";
         private const string _password = "<PASSWORD>";
         private const string _database = "legitymacje_db";

@@ -13,7 +13,7 @@ using ThoughtWorks.QRCode.Codec;
 using BarcodeLib;
 using Npgsql;
 
-namespace GeneratorLegitymacji
+namespace GeneratorLegitymacji.Widok
 {
     /// <summary>
     /// Renders the back of a card as one image scaled to fill a card-sized page, landscape or

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -8,15 +9,15 @@ namespace GeneratorLegitymacji
 {
     class Samba
     {
-        private const string _baseDirectory = "\\\\fileserver.example\\ZdjeciaSerwisu\\legitymacje";
+        private static readonly string _baseDirectory = ConfigurationManager.AppSettings["KatalogZdjec"];
         private const string _user = "<user>";
         private const string _password = "<password>";
-        private const string _remoteComputerName = "\\\\fileserver.example";
+        private static readonly string _remoteComputerName = ConfigurationManager.AppSettings["KomputerZdjec"];
 
         public static Image FetchImage(string directory, string fileName)
         {
             Image ret = null;
-            string path = _baseDirectory + "\\" + directory + "\\" + fileName;
+            string path = Path.Combine(_baseDirectory, directory, fileName);
            
             try
             {

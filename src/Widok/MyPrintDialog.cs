@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 
@@ -23,9 +24,10 @@ namespace GeneratorLegitymacji.Widok
             System.Windows.Forms.PrintDialog pd_dlg = new System.Windows.Forms.PrintDialog();            
             pd_dlg.AllowSomePages = false;
             pd_dlg.UseEXDialog = true;
-            // Preselects the card printer by name; the user can still choose another one in the
-            // dialog.
-            pd_dlg.PrinterSettings.PrinterName = "Evolis Primacy";
+            // Preselects the card printer by name where it is installed; the user can still choose
+            // another one in the dialog.
+            if (PrinterSettings.InstalledPrinters.Cast<string>().Contains("Evolis Primacy"))
+                pd_dlg.PrinterSettings.PrinterName = "Evolis Primacy";
 
             DialogResult result = pd_dlg.ShowDialog();
 

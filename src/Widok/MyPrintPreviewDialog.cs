@@ -15,6 +15,19 @@ namespace GeneratorLegitymacji.Widok
             _preview = preview;
             _printout = printout;
 
+            // Under Mono the tool bar is a ToolBar at Controls[0]. Its print button keeps its place
+            // but loses its Tag, so Mono's own handler passes it over and this one prints _printout.
+            if (this.Controls[0] is ToolBar)
+            {
+                ToolBar toolBar = (ToolBar)this.Controls[0];
+                ToolBarButton btnDrukuj = toolBar.Buttons[0];
+                btnDrukuj.Tag = null;
+                toolBar.ButtonClick += (sender, e) => { if (e.Button == btnDrukuj) ShowDialogPrintout(sender, e); };
+                for (int i = 3; i < 8; i++)
+                    toolBar.Buttons[i].Enabled = false;
+                return;
+            }
+
             // This assumes the tool strip is Controls[1] and the print button is its first item.
             // Any other layout makes these casts throw.
             ToolStrip toolStrip = (ToolStrip)this.Controls[1];
