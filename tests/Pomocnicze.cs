@@ -55,6 +55,15 @@ namespace GeneratorLegitymacji.Testy
         }
 
         /// <summary>
+        /// Zamyka okno na jego wątku i czeka, aż wątek skończy, tak by naraz działał jeden wątek okien.
+        /// </summary>
+        public static void Zamknij(Form okno, Thread watek)
+        {
+            okno.Invoke((Action)okno.Close);
+            Assert.True(watek.Join(TimeSpan.FromSeconds(30)));
+        }
+
+        /// <summary>
         /// Runs the action, presses OK in the print dialog it opens and returns the PDF that the
         /// card printer's queue writes.
         /// </summary>
@@ -62,9 +71,10 @@ namespace GeneratorLegitymacji.Testy
         {
             string katalog = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             string[] przed = Directory.Exists(katalog) ? Directory.GetFiles(katalog) : new string[0];
-            WatekUI(akcja);
+            Thread watek = WatekUI(akcja);
             Form dialog = Okno<Form>(f => f.AcceptButton is Button && ((Button)f.AcceptButton).Text == "OK");
             dialog.BeginInvoke((Action)(() => dialog.AcceptButton.PerformClick()));
+            Assert.True(watek.Join(TimeSpan.FromSeconds(30)));
             string pdf = null;
             Czekaj(() => Directory.Exists(katalog) && (pdf = Directory.GetFiles(katalog).Except(przed).FirstOrDefault()) != null, "PDF");
             Czekaj(() => File.ReadAllText(pdf).Contains("%%EOF"), "końca PDF");

@@ -53,10 +53,12 @@ namespace GeneratorLegitymacji.Testy
 
                 foreach (SerwisantInfo okno in Pomocnicze.Okna<SerwisantInfo>())
                     okno.Invoke((Action)okno.Close);
-                oknoGlowne.Invoke((Action)oknoGlowne.Close);
-                Assert.True(program.Join(TimeSpan.FromSeconds(30)));
+                Pomocnicze.Zamknij(oknoGlowne, program);
                 var wyjatek = Assert.ThrowsAny<AggregateException>(() => klient.GetStringAsync(Adres + "?nr=SG-001%2F2024").Result);
                 Assert.IsType<HttpRequestException>(wyjatek.InnerException);
+                // Zatrzymany serwer zgłasza przerwane oczekiwanie na żądanie w oknie "Błąd".
+                Form blad = Pomocnicze.Okno<Form>(f => f.Text == "Błąd");
+                blad.Invoke((Action)blad.Close);
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GeneratorLegitymacji.ObiektyDanych;
 using GeneratorLegitymacji.Widok;
@@ -22,7 +23,6 @@ namespace GeneratorLegitymacji.Testy
         public void OknoWypelniaEtykietyISzkolenia()
         {
             var okno = new SerwisantInfo(DataBase.PobierzLegitymacje("SG-001/2024"));
-            okno.Show();
             Func<string, string> tekst = nazwa => okno.Controls.Find(nazwa, true)[0].Text;
 
             Assert.Equal("Jan", tekst("lbSerwisantImieV"));
@@ -37,7 +37,6 @@ namespace GeneratorLegitymacji.Testy
             Assert.Equal("WAW", siatka.Rows[0].Cells["Skrot"].Value);
             Assert.Equal(true, siatka.Rows[0].Cells["Obecnosc"].Value);
             Assert.Equal(false, siatka.Rows[1].Cells["Obecnosc"].Value);
-            okno.Close();
         }
 
         [Fact]
@@ -83,7 +82,7 @@ namespace GeneratorLegitymacji.Testy
         [Fact]
         public void PodgladAwersuDrukujeKartePrzyciskiemDrukuj()
         {
-            Pomocnicze.WatekUI(() => Utils.PodejrzyjAwers(DataBase.PobierzLegitymacje("SG-001/2024")));
+            Thread watek = Pomocnicze.WatekUI(() => Utils.PodejrzyjAwers(DataBase.PobierzLegitymacje("SG-001/2024")));
             var podglad = Pomocnicze.Okno<MyPrintPreviewDialog>(f => true);
             Assert.Equal(346, podglad.Document.DefaultPageSettings.PaperSize.Width);
             var pasek = (ToolBar)podglad.Controls[0];
@@ -93,17 +92,17 @@ namespace GeneratorLegitymacji.Testy
             string pdf = Pomocnicze.Drukuj(() => podglad.BeginInvoke((Action)(() =>
                 klik.Invoke(pasek, new object[] { new ToolBarButtonClickEventArgs(pasek.Buttons[0]) }))));
             Assert.Contains(KartaPionowa, pdf);
-            podglad.Invoke((Action)podglad.Close);
+            Pomocnicze.Zamknij(podglad, watek);
         }
 
         [Fact]
         public void PodgladRewersuPokazujeKarteWPoziomie()
         {
-            Pomocnicze.WatekUI(Utils.PodejrzyjRewers);
+            Thread watek = Pomocnicze.WatekUI(Utils.PodejrzyjRewers);
             var podglad = Pomocnicze.Okno<MyPrintPreviewDialog>(f => true);
             PaperSize papier = podglad.Document.DefaultPageSettings.PaperSize;
             Assert.Equal(new Size(346, 221), new Size(papier.Width, papier.Height));
-            podglad.Invoke((Action)podglad.Close);
+            Pomocnicze.Zamknij(podglad, watek);
         }
 
         [Fact]
