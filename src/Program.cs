@@ -20,8 +20,6 @@ namespace GeneratorLegitymacji
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             _oknoGlowne = new Form { Text = Properties.Resources.Title };
             _serwer = new WebServer(Odpowiedz, ConfigurationManager.AppSettings["AdresSerwera"]);
             _serwer.Run();
