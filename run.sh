@@ -20,13 +20,19 @@ for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
 lpadmin -p Evolis_Primacy -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd -E
 lpadmin -d Evolis_Primacy
 
-# PostgreSQL 15 na 127.0.0.1 ze schematem i przykładowymi danymi, za każdym razem od nowa
+# PostgreSQL 15 na 127.0.0.1 ze schematem i przykładowymi danymi, za każdym razem od nowa.
+# Użytkownik postgres może nie mieć dostępu do katalogu projektu: jego polecenia biegną w /tmp,
+# a pliki SQL czyta root i podaje psql na standardowe wejście.
+PROJEKT=$PWD
+cd /tmp
 PGDIR=/tmp/legitymacje-pg
 if [ -f $PGDIR/PG_VERSION ]; then su postgres -c "pg_ctl -D $PGDIR -m fast stop" >/dev/null 2>&1 || true; fi
 rm -rf $PGDIR && mkdir -p $PGDIR && chown postgres $PGDIR
 su postgres -c "initdb -D $PGDIR -U postgres --auth-local=peer --auth-host=scram-sha-256" >/dev/null
 su postgres -c "pg_ctl -D $PGDIR -o '-h 127.0.0.1 -k /tmp' -l $PGDIR/log -w start" >/dev/null
-su postgres -c "psql -h /tmp -q -v ON_ERROR_STOP=1 -f src/Baza/schemat.sql && psql -h /tmp -q -v ON_ERROR_STOP=1 -d legitymacje_db -f src/Baza/dane.sql"
+su postgres -c "psql -h /tmp -q -v ON_ERROR_STOP=1" < "$PROJEKT/src/Baza/schemat.sql"
+su postgres -c "psql -h /tmp -q -v ON_ERROR_STOP=1 -d legitymacje_db" < "$PROJEKT/src/Baza/dane.sql"
+cd "$PROJEKT"
 
 case "${1:-}" in
 test)
