@@ -16,7 +16,8 @@ fi
 # Drukarka kart: kolejka CUPS Evolis_Primacy, która zapisuje wydruk jako PDF w $HOME/PDF
 mkdir -p /run/cups
 pgrep -x cupsd >/dev/null || cupsd
-for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+# lpstat -r kończy się zerem także wtedy, gdy serwer jeszcze nie słucha: liczy się to, co wypisze
+for i in $(seq 50); do lpstat -r 2>/dev/null | grep -qx "scheduler is running" && break; sleep 0.2; done
 lpadmin -p Evolis_Primacy -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd -E
 lpadmin -d Evolis_Primacy
 
