@@ -241,9 +241,11 @@ namespace GeneratorLegitymacji.Widok
 
         private Image PrzytnijObrazek(Image image, Rectangle obszar)
         {
-            Bitmap src = new Bitmap(image);
-            Image new_img = src.Clone(obszar, src.PixelFormat);
-            return new_img;
+            using (Bitmap src = new Bitmap(image))
+            {
+                Image new_img = src.Clone(obszar, src.PixelFormat);
+                return new_img;
+            }
         }
 
         /// <summary>
@@ -284,6 +286,7 @@ namespace GeneratorLegitymacji.Widok
             float hZdjecie = 0.14f * _fotografiaMinHeightPx;
             float h = _pageHeight * 0.15f;
             RectangleF r1 = new RectangleF();
+            Image oryginal = image;
             if (image != null)
             {
                 image = PrzytnijObrazek(image, _fotografiaRatio);
@@ -304,6 +307,9 @@ namespace GeneratorLegitymacji.Widok
             if (image != null)
             {
                 e.Graphics.DrawImage(image, r1);
+                // Only the cropped copy is disposed; the card's own photo stays for later renders.
+                if (image != oryginal)
+                    image.Dispose();
             }
             e.Graphics.DrawString(nrLegitymacji, _fontNrLegitymacji, fontBrush, r2, format1);
         }
@@ -318,6 +324,7 @@ namespace GeneratorLegitymacji.Widok
 
             RectangleF r1 = new RectangleF(_korektaX + x, _korektaY + y, image.Width * 0.01f, image.Height * 0.01f);
             e.Graphics.DrawImage(image, r1);
+            image.Dispose();
         }
 
         /// <summary>
@@ -580,15 +587,15 @@ namespace GeneratorLegitymacji.Widok
 
         /// <summary>
         /// The QR code encodes the name, card number, issue and expiry dates, and NIP as UTF-8
-        /// bytes, at the fixed version 6 with low error correction. The fixed version limits
-        /// capacity, so long names or company data can exceed what version 6 with level L holds.
+        /// bytes with low error correction. Version 0 lets the encoder pick the smallest version
+        /// that holds the data, so long names or company data still fit.
         /// </summary>
         public void RysujKodQr(Legitymacja legitymacja, PrintPageEventArgs e)
         {
             QRCodeEncoder encoder = new QRCodeEncoder();
             encoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.L;
             encoder.QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
-            encoder.QRCodeVersion = 6;
+            encoder.QRCodeVersion = 0;
             encoder.QRCodeScale = 15;
             var img = encoder.Encode($"{legitymacja.Serwisant.Imie} {legitymacja.Serwisant.Nazwisko}\nNr ID: {legitymacja.NumerLegitymacji}"
                                         + $"\nData wystawienia: {GeneratorLegitymacji.Utils.DateTimeToString(legitymacja.DataWystawienia)}"
@@ -597,6 +604,7 @@ namespace GeneratorLegitymacji.Widok
                 Encoding.UTF8);
             RectangleF r1 = new RectangleF(_korektaX + _kodQrX + _pageWidth * 0.01f, _korektaY + _kodQrY, _kodQrHW, _kodQrHW);
             e.Graphics.DrawImage(img, r1);
+            img.Dispose();
         }
 
         public void RysujPodpisy(PrintPageEventArgs e)

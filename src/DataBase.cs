@@ -46,30 +46,35 @@ namespace GeneratorLegitymacji
             return String.Format("Server={0};User id={1};Password={2};Database={3}", _ip, _user, _password, _database);
         }
         /// <summary>
-        /// Each call opens its own connection and closes it after Fill; if Fill throws, Close is
-        /// not reached.
+        /// Each call opens its own connection and closes it after Fill; the connection, command
+        /// and adapter are disposed even when Fill throws.
         /// </summary>
         private static DataTable GetDataTable(NpgsqlCommand command)
         {
-            command.Connection = new NpgsqlConnection(GetConnectionString());
-            NpgsqlDataAdapter da = new NpgsqlDataAdapter(command);
-            DataTable dt = new DataTable();
-            command.Connection.Open();
-            da.Fill(dt);
-            command.Connection.Close();
-            return dt;
+            using (command)
+            using (command.Connection = new NpgsqlConnection(GetConnectionString()))
+            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(command))
+            {
+                DataTable dt = new DataTable();
+                command.Connection.Open();
+                da.Fill(dt);
+                command.Connection.Close();
+                return dt;
+            }
         }
         private static long GetCount(NpgsqlCommand command) 
         {
-            command.Connection = new NpgsqlConnection(GetConnectionString());
-            
-            command.Connection.Open();
-            // ExecuteScalar must return a bigint, as count(*) does in PostgreSQL, or the long cast
-            // throws.
-            long count = (long)command.ExecuteScalar();
-            command.Connection.Close();
+            using (command)
+            using (command.Connection = new NpgsqlConnection(GetConnectionString()))
+            {
+                command.Connection.Open();
+                // ExecuteScalar must return a bigint, as count(*) does in PostgreSQL, or the long
+                // cast throws.
+                long count = (long)command.ExecuteScalar();
+                command.Connection.Close();
 
-            return count;
+                return count;
+            }
         }
         #endregion
 
@@ -167,9 +172,9 @@ namespace GeneratorLegitymacji
         public static Legitymacja PobierzLegitymacje(string symbolLegitymacji)
         {            
             NpgsqlCommand cmd = new NpgsqlCommand(_queryDaneLegitymacjiSymbol);
-            // The symbol is wrapped in % so LIKE matches it anywhere in nr; with LIMIT 1 and no
-            // ORDER BY, a partial symbol matching several cards returns an arbitrary one of them.
-            cmd.Parameters.AddWithValue("p1", "%" + symbolLegitymacji + "%");
+            // The symbol goes to LIKE without wildcards, so only the card with exactly this nr
+            // matches.
+            cmd.Parameters.AddWithValue("p1", symbolLegitymacji);
             DataTable dt = GetDataTable(cmd);
 
             Legitymacja leg = null;
@@ -178,13 +183,14 @@ namespace GeneratorLegitymacji
                 leg = new Legitymacja();
                 DataRow dr = dt.Rows[0];
                 leg.NumerLegitymacji = dr[0].ToString();
+                leg.IdLegitymacji = (int)dr[4];
                 // A NULL in wystawiona makes the cast throw and skips the rest of this block,
-                // leaving WaznaDo and IdLegitymacji at their defaults.
+                // leaving WaznaDo at its default.
                 try
                 {
                     leg.DataWystawienia = (DateTime)dr[1];
                     // Inner try lets a NULL nadana leave DataWydania unset without skipping
-                    // WaznaDo and IdLegitymacji below.
+                    // WaznaDo below.
                     try
                     {
                         leg.DataWydania = (DateTime)dr[5];
@@ -192,7 +198,6 @@ namespace GeneratorLegitymacji
                     catch
                     { }
                     leg.WaznaDo = (DateTime)dr[2];
-                    leg.IdLegitymacji = (int)dr[4];
                 }
                 catch (Exception)
                 {
@@ -201,15 +206,13 @@ namespace GeneratorLegitymacji
 
 
                 NpgsqlCommand cmd2 = new NpgsqlCommand(_queryIdSerwisanta);
-                // Exact match on the raw symbol, unlike the LIKE above, so a partial symbol finds
-                // no row here and Szkolenia stays unset.
+                // Exact match on the raw symbol, as in the LIKE above.
                 cmd2.Parameters.AddWithValue("p1", symbolLegitymacji);
                 DataTable dt2 = GetDataTable(cmd2);
                 if (dt2.Rows != null && dt2.Rows.Count > 0)
                 {
                     int idSerwisanta = Convert.ToInt32(dt2.Rows[0][0]);
-                    // Uses IdLegitymacji from the first query; if the try above failed early it is
-                    // still 0.
+                    // Uses IdLegitymacji from the first query.
                     leg.Szkolenia = DataBase.PobierzSzkolenia(leg.IdLegitymacji);
                 }
 

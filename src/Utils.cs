@@ -35,9 +35,12 @@ namespace GeneratorLegitymacji
         {
             // This relative path resolves against the current working directory, not the program
             // folder.
-            var rewers = new Widok.Rewers(Image.FromFile(_plikRewersu), true);
-            var doc = new Widok.MyPrintDialog(rewers);
-            doc.Print();
+            using (Image obraz = Image.FromFile(_plikRewersu))
+            {
+                var rewers = new Widok.Rewers(obraz, true);
+                var doc = new Widok.MyPrintDialog(rewers);
+                doc.Print();
+            }
         }
 
         public static void PodejrzyjAwers(Legitymacja legitymacja)
@@ -52,10 +55,13 @@ namespace GeneratorLegitymacji
 
         public static void PodejrzyjRewers()
         {
-            Widok.Rewers rewers = new Widok.Rewers(Image.FromFile(_plikRewersu), false),
-                rewersp = new Widok.Rewers(Image.FromFile(_plikRewersu), true);
-            var preview = new Widok.MyPrintPreviewDialog(rewers, rewersp);
-            preview.ShowDialog();
+            using (Image obraz = Image.FromFile(_plikRewersu), obrazp = Image.FromFile(_plikRewersu))
+            {
+                Widok.Rewers rewers = new Widok.Rewers(obraz, false),
+                    rewersp = new Widok.Rewers(obrazp, true);
+                var preview = new Widok.MyPrintPreviewDialog(rewers, rewersp);
+                preview.ShowDialog();
+            }
         }
         
 

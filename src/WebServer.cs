@@ -143,8 +143,10 @@ namespace GeneratorLegitymacji
                             catch (Exception e)
                             {
                                 // Errors are shown in a message box from a pool thread; the
-                                // response stream is still closed, so the client gets what was
-                                // written so far.
+                                // response stream is still closed. When the responder failed
+                                // nothing was written yet, and the client gets status 500.
+                                if (ctx.Response.ContentLength64 == 0)
+                                    ctx.Response.StatusCode = 500;
                                 MessageBox.Show(e.Message, "Błąd");
                             } // suppress any exceptions
                             finally
@@ -157,8 +159,10 @@ namespace GeneratorLegitymacji
                 }
                 catch (Exception ex)
                 {
-                    // Stop makes the blocking GetContext throw, which ends this loop.
-                    MessageBox.Show(ex.Message, "Błąd");
+                    // Stop makes the blocking GetContext throw, which ends this loop without a
+                    // message.
+                    if (_listener.IsListening)
+                        MessageBox.Show(ex.Message, "Błąd");
                 } // suppress any exceptions
             });
         }

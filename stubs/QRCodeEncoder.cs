@@ -19,25 +19,23 @@ namespace ThoughtWorks.QRCode.Codec
         public int QRCodeScale { get; set; }
 
         /// <summary>
-        /// Encodes the text's bytes in the given encoding, at the set version and error-correction
-        /// level, as a code of QRCodeScale pixels a module with no quiet zone.
+        /// Encodes the text's bytes in the given encoding, at the set version (0: the smallest that
+        /// holds them) and error-correction level, as a code of QRCodeScale pixels a module with no
+        /// quiet zone.
         /// </summary>
         public Bitmap Encode(string content, Encoding encoding)
         {
-            int moduly = 17 + 4 * QRCodeVersion;
-            var writer = new BarcodeWriter
+            var opcje = new QrCodeEncodingOptions
             {
-                Format = BarcodeFormat.QR_CODE,
-                Options = new QrCodeEncodingOptions
-                {
-                    QrVersion = QRCodeVersion,
-                    ErrorCorrection = new[] { ErrorCorrectionLevel.L, ErrorCorrectionLevel.M, ErrorCorrectionLevel.Q, ErrorCorrectionLevel.H }[(int)QRCodeErrorCorrect],
-                    CharacterSet = encoding.WebName,
-                    Margin = 0,
-                    Width = moduly * QRCodeScale,
-                    Height = moduly * QRCodeScale
-                }
+                QrVersion = QRCodeVersion > 0 ? QRCodeVersion : (int?)null,
+                ErrorCorrection = new[] { ErrorCorrectionLevel.L, ErrorCorrectionLevel.M, ErrorCorrectionLevel.Q, ErrorCorrectionLevel.H }[(int)QRCodeErrorCorrect],
+                CharacterSet = encoding.WebName,
+                Margin = 0
             };
+            var writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = opcje };
+            // Without a size the matrix has one pixel a module, so its width is the module count.
+            int moduly = writer.Encode(content).Width;
+            opcje.Width = opcje.Height = moduly * QRCodeScale;
             return writer.Write(content);
         }
     }

@@ -16,6 +16,7 @@ namespace GeneratorLegitymacji.Testy
             Assert.True(DataBase.ZnajdzLegitymacje("SG-001/2024"));
             Legitymacja legitymacja = DataBase.PobierzLegitymacje("SG-001/2024");
 
+            // Nie karta SG-001/2024-D, której numer zawiera ten numer.
             Assert.Equal(1, legitymacja.IdLegitymacji);
             Assert.Equal(new DateTime(2024, 3, 1), legitymacja.DataWystawienia);
             Assert.Equal(new DateTime(2024, 3, 5), legitymacja.DataWydania);

@@ -56,9 +56,6 @@ namespace GeneratorLegitymacji.Testy
                 Pomocnicze.Zamknij(oknoGlowne, program);
                 var wyjatek = Assert.ThrowsAny<AggregateException>(() => klient.GetStringAsync(Adres + "?nr=SG-001%2F2024").Result);
                 Assert.IsType<HttpRequestException>(wyjatek.InnerException);
-                // Zatrzymany serwer zgłasza przerwane oczekiwanie na żądanie w oknie "Błąd".
-                Form blad = Pomocnicze.Okno<Form>(f => f.Text == "Błąd");
-                blad.Invoke((Action)blad.Close);
             }
         }
     }

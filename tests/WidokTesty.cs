@@ -39,21 +39,27 @@ namespace GeneratorLegitymacji.Testy
             Assert.Equal(false, siatka.Rows[1].Cells["Obecnosc"].Value);
         }
 
-        [Fact]
-        public void AwersNiesieKodQrZDanymiLegitymacji()
+        [Theory]
+        [InlineData("Jan", "Kowalski")]
+        // Dłuższe imię i nazwisko nie mieszczą się w kodzie QR wersji 6.
+        [InlineData("Małgorzata Aleksandra", "Konstantynopolitańska-Wiśniewska")]
+        public void AwersNiesieKodQrZDanymiLegitymacji(string imie, string nazwisko)
         {
+            Legitymacja legitymacja = DataBase.PobierzLegitymacje("SG-001/2024");
+            legitymacja.Serwisant.Imie = imie;
+            legitymacja.Serwisant.Nazwisko = nazwisko;
             var strona = new Bitmap(3460, 2210);
             using (Graphics g = Graphics.FromImage(strona))
             {
                 g.Clear(Color.White);
                 var granice = new Rectangle(0, 0, strona.Width, strona.Height);
-                new Awers(DataBase.PobierzLegitymacje("SG-001/2024"), false).Render(null, new PrintPageEventArgs(g, granice, granice, null));
+                new Awers(legitymacja, false).Render(null, new PrintPageEventArgs(g, granice, granice, null));
             }
             var czytnik = new BarcodeReader();
             czytnik.Options.PossibleFormats = new[] { BarcodeFormat.QR_CODE };
             czytnik.Options.TryHarder = true;
 
-            Assert.Equal("Jan Kowalski\nNr ID: SG-001/2024\nData wystawienia: 2024-03-01\nData ważności: 2025-03-01\nNIP: 5250001009",
+            Assert.Equal(imie + " " + nazwisko + "\nNr ID: SG-001/2024\nData wystawienia: 2024-03-01\nData ważności: 2025-03-01\nNIP: 5250001009",
                          czytnik.Decode(strona)?.Text);
         }
 

@@ -9,7 +9,9 @@ INSERT INTO serwisanci VALUES
 
 INSERT INTO stare_skroty VALUES (1, 'JKOW');
 
+-- Pierwsza w tabeli jest karta, której numer zawiera numer SG-001/2024.
 INSERT INTO legitymacje VALUES
+    (3, 'SG-001/2024-D', '2024-01-15', '2025-01-15', 1, NULL),
     (1, 'SG-001/2024', '2024-03-01', '2025-03-01', 1, '2024-03-05'),
     (2, 'SG-002/2024', '2024-06-10', '2025-06-10', 2, NULL);
 
