@@ -60,7 +60,7 @@ namespace GeneratorLegitymacji.Widok
         private float _zdjecieY;
         private float _zdjecieH;
         private float _imieY;
-        private float _dataWystwieniaY;
+        private float _dataWystawieniaY;
         private float _dataWystawieniaX;
         private float _dataUpowaz;
         private float _podmiotY;
@@ -335,8 +335,8 @@ namespace GeneratorLegitymacji.Widok
         /// </summary>
         public void RysujSzkolenia(LinkedList<Szkolenie> szkolenia, int grupa, PrintPageEventArgs e)
         {
-            float gora = 0;
-            float lewa = 0;
+            float wysokosc = 0;
+            float gornaKrawedz = 0;
             float wysokoscTabeli1 = _pageHeight * 0.1f;
             float wysokoscTabeli2 = _pageHeight * 0.23f;
             float offsetStartu = 0;
@@ -345,22 +345,22 @@ namespace GeneratorLegitymacji.Widok
             switch (grupa)
             {
                 case 0:
-                    gora = wysokoscTabeli2;
-                    // The "lewa" values are vertical positions. Group 0 starts where the group 1
-                    // table ends (its 10% height below _szkoleniaY).
-                    lewa = wysokoscTabeli1 + _korektaY + _szkoleniaY;
+                    wysokosc = wysokoscTabeli2;
+                    // Group 0 starts where the group 1 table ends (its 10% height below
+                    // _szkoleniaY).
+                    gornaKrawedz = wysokoscTabeli1 + _korektaY + _szkoleniaY;
                     offsetStartu = 0.25f;
                     break;
                 case 1:
-                    gora = wysokoscTabeli1;
-                    lewa = _korektaY + _szkoleniaY;
+                    wysokosc = wysokoscTabeli1;
+                    gornaKrawedz = _korektaY + _szkoleniaY;
                     offsetStartu = 0.25f;
                     break;
             }
 
             float szerokoscTabeli = _pageWidth * 0.55f;
 
-            RectangleF r1 = new RectangleF(_korektaX + _szkoleniaX, lewa, szerokoscTabeli, gora);
+            RectangleF r1 = new RectangleF(_korektaX + _szkoleniaX, gornaKrawedz, szerokoscTabeli, wysokosc);
             RectangleF[] rects = new RectangleF[] { r1 };
 
             int iloscWierszy = 0;
@@ -383,7 +383,7 @@ namespace GeneratorLegitymacji.Widok
                 // Row i is placed at (i + 0.25) of the row pitch minus a 1% margin. Every row
                 // rectangle is as tall as the whole table, and the text is clipped only by NoWrap
                 // and LineLimit.
-                rectsWiersze[i] = new RectangleF(_korektaX + _szkoleniaX, lewa + ((float)(i + offsetStartu)) * (gora / iloscWierszy) - marginesWierszy, szerokoscTabeli, gora);
+                rectsWiersze[i] = new RectangleF(_korektaX + _szkoleniaX, gornaKrawedz + ((float)(i + offsetStartu)) * (wysokosc / iloscWierszy) - marginesWierszy, szerokoscTabeli, wysokosc);
             }
 
             StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
@@ -392,8 +392,8 @@ namespace GeneratorLegitymacji.Widok
 
             StringBuilder builder = new StringBuilder();
             int iWiersz = 1;
-            string obecywWiersz = "";
-            string obecywWierszTemp = "";
+            string obecnyWiersz = "";
+            string obecnyWierszTemp = "";
             string pattern = "";
             string selected_items_summary_value = "";
             // Caps on the number of entries per row, indexed by row number. Row 1 takes at most 10
@@ -405,7 +405,7 @@ namespace GeneratorLegitymacji.Widok
             int ileNaRysunek = 23;
 
             int itemCount = 0;
-            int noSeledcted_items = szkolenia.Where(p => p.Grupa == grupa).Count() > ileNaRysunek ? ileNaRysunek : szkolenia.Where(p => p.Grupa == grupa).Count();
+            int noSelected_items = szkolenia.Where(p => p.Grupa == grupa).Count() > ileNaRysunek ? ileNaRysunek : szkolenia.Where(p => p.Grupa == grupa).Count();
             string txt = "";
             switch (grupa)
             {
@@ -417,35 +417,35 @@ namespace GeneratorLegitymacji.Widok
                     break;
             }
             e.Graphics.DrawString(txt, new Font("Calibri", 6.5f, FontStyle.Bold | FontStyle.Italic), new SolidBrush(Color.Black), rectsWiersze[0]);
-            for (int idx = 0; idx < noSeledcted_items; idx++)
+            for (int idx = 0; idx < noSelected_items; idx++)
             {
                 var item = szkolenia.Where(p => p.Grupa == grupa).ElementAt(idx);
                 // A register type without Obecnosc is shown as dashes about as wide as its name,
                 // so column widths stay the same.
                 pattern = item.Obecnosc ? item.Kasa : GenerujMyslniki(item, _fontSzkolenia, e);
-                if (idx + 1 < noSeledcted_items)
+                if (idx + 1 < noSelected_items)
                     pattern += ",";
 
-                if (obecywWiersz.Length > 0)
-                    obecywWierszTemp = " ";
-                obecywWierszTemp += string.Copy(pattern);
-                obecywWiersz += obecywWierszTemp;
+                if (obecnyWiersz.Length > 0)
+                    obecnyWierszTemp = " ";
+                obecnyWierszTemp += string.Copy(pattern);
+                obecnyWiersz += obecnyWierszTemp;
 
                 itemCount++;
                 // Starts a new row when the line would be wider than the table or when the per-row
                 // count cap is exceeded. On the last row there is no wrap check, so any overflow
                 // is only clipped.
-                if (iWiersz < iloscWierszy && (e.Graphics.MeasureString(obecywWiersz, _fontSzkolenia).Width > szerokoscTabeli || (wzorzec.Length >= (iWiersz + 1) && itemCount > wzorzec[iWiersz])))
+                if (iWiersz < iloscWierszy && (e.Graphics.MeasureString(obecnyWiersz, _fontSzkolenia).Width > szerokoscTabeli || (wzorzec.Length >= (iWiersz + 1) && itemCount > wzorzec[iWiersz])))
                 {
                     // The line accumulated before this entry is committed, and the current entry
                     // becomes the first one on the new row.
                     wierszeTeksty[iWiersz++] = string.Copy(selected_items_summary_value);
                     selected_items_summary_value = string.Copy(pattern);
-                    obecywWiersz = string.Copy(pattern);
+                    obecnyWiersz = string.Copy(pattern);
                     itemCount = 1;
                     // The last entry has just moved to a fresh row, so it has to be stored here,
                     // because the loop ends.
-                    if (idx + 1 == noSeledcted_items && iWiersz < iloscWierszy)
+                    if (idx + 1 == noSelected_items && iWiersz < iloscWierszy)
                     {
                         wierszeTeksty[iWiersz] = string.Copy(selected_items_summary_value);
                         itemCount++;
@@ -453,8 +453,8 @@ namespace GeneratorLegitymacji.Widok
                 }
                 else if (iWiersz < iloscWierszy)
                 {
-                    selected_items_summary_value = string.Copy(obecywWiersz);
-                    if (idx + 1 == noSeledcted_items)
+                    selected_items_summary_value = string.Copy(obecnyWiersz);
+                    if (idx + 1 == noSelected_items)
                         wierszeTeksty[iWiersz++] = string.Copy(selected_items_summary_value);
                 }
             }
@@ -510,9 +510,9 @@ namespace GeneratorLegitymacji.Widok
         {
             float h = _pageHeight * 0.05f;
             float w = _pageWidth * 0.16f;
-            RectangleF _areaText = new RectangleF(_korektaX + _dataWystawieniaX, _korektaY + _dataWystwieniaY, w, h);
+            RectangleF _areaText = new RectangleF(_korektaX + _dataWystawieniaX, _korektaY + _dataWystawieniaY, w, h);
             StringFormat format1 = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
-            RectangleF r2 = new RectangleF(_korektaX + _dataWystawieniaX, _korektaY + _dataWystwieniaY + h * 0.1f, w, h);
+            RectangleF r2 = new RectangleF(_korektaX + _dataWystawieniaX, _korektaY + _dataWystawieniaY + h * 0.1f, w, h);
             format1.Alignment = StringAlignment.Near;
             Brush fontBrush = new SolidBrush(Color.Black);
             e.Graphics.DrawString(Utils.DateTimeToString(data), _fontData, fontBrush, r2, format1);
@@ -666,7 +666,7 @@ namespace GeneratorLegitymacji.Widok
             _kodQrX = _pageWidth * 0.266f;
             _dataWystawieniaX = _pageWidth * 0.255f;
             _kodQrHW = _pageHeight * 0.2f;
-            _dataWystwieniaY = _pageHeight * 0.275f;
+            _dataWystawieniaY = _pageHeight * 0.275f;
             _dataUpowaz = _pageHeight * 0.32f;
             _polePodpisyW = _pageWidth * 0.9f;
             _szkoleniaY = _pageHeight * 0.11f;
