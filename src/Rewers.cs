@@ -94,36 +94,36 @@ namespace GeneratorLegitymacji.Widok
         {
             // Width-to-height ratio that picks which side is fitted to the page; an image wider
             // than this ratio is fitted by width.
-            float waluta = 0.6315789f;
+            float proporcjaGraniczna = 0.6315789f;
             // A zero-height image gives Infinity or NaN here.
-            float wymodIwysw = (float)img.Width / (float)img.Height;
-            float wysokOrygObr = (float)img.Width;
-            float szerokOrygObr = (float)img.Height;
+            float proporcjaObrazka = (float)img.Width / img.Height;
+            float szerokOrygObr = img.Width;
+            float wysokOrygObr = img.Height;
 
             float targetW, targetH;
 
             // The planned area is 3% larger than the page, so the image bleeds past the printable
             // edge instead of leaving a white border.
-            float szerokPlanNadrucZd = 1.03f * pageWidth;
-            float wysokPlanNadrucZd = 1.03f * pageHeight;
+            float szerokPlanNadrukuZd = 1.03f * pageWidth;
+            float wysokPlanNadrukuZd = 1.03f * pageHeight;
 
             float fudge = 4.0f;
 
-            if (wymodIwysw > waluta)
+            if (proporcjaObrazka > proporcjaGraniczna)
             {
                 // Bardziej poziomy obrazek
-                targetW = szerokPlanNadrucZd + fudge;
+                targetW = szerokPlanNadrukuZd + fudge;
                 // Height keeps the image proportions. Example: page width 346 gives targetW
                 // 360.38; a 1000 x 600 image then gives targetH about 220.23.
-                targetH = (targetW / wysokOrygObr) * szerokOrygObr + fudge;
+                targetH = (targetW / szerokOrygObr) * wysokOrygObr + fudge;
 
             }
             else
             {
                 // Bardziej pionowy obrazek
 
-                targetH = wysokPlanNadrucZd + fudge;
-                targetW = (targetH / szerokOrygObr) * wysokOrygObr + fudge;
+                targetH = wysokPlanNadrukuZd + fudge;
+                targetW = (targetH / wysokOrygObr) * szerokOrygObr + fudge;
             }
 
             // The rectangle is shifted back by half the fudge to centre the overflow, then by the
