@@ -21,7 +21,7 @@ namespace GeneratorLegitymacji.Widok
         public void Print()
         {
             PrintDocument pd = new PrintDocument();
-            System.Windows.Forms.PrintDialog pd_dlg = new System.Windows.Forms.PrintDialog();            
+            PrintDialog pd_dlg = new PrintDialog();            
             pd_dlg.AllowSomePages = false;
             pd_dlg.UseEXDialog = true;
             // Preselects the card printer by name where it is installed; the user can still choose
@@ -40,11 +40,11 @@ namespace GeneratorLegitymacji.Widok
                 pd.DefaultPageSettings.Margins.Left = 0;
                 // PaperSize takes hundredths of an inch, the same units as CardWidth and
                 // CardHeight.
-                PaperSize licKar = new PaperSize("Karta plastikowa", _renderable.CardWidth, _renderable.CardHeight);
-                // RawKind 0 marks a custom paper size instead of a driver-defined one.
-                licKar.RawKind = 0;
-                pd.DefaultPageSettings.PaperSize = licKar;
-                pd.PrinterSettings.DefaultPageSettings.PaperSize = licKar; 
+                PaperSize paperSize = new PaperSize("Karta plastikowa", _renderable.CardWidth, _renderable.CardHeight);
+                // A custom paper size instead of a driver-defined one.
+                paperSize.RawKind = (int)PaperKind.Custom;
+                pd.DefaultPageSettings.PaperSize = paperSize;
+                pd.PrinterSettings.DefaultPageSettings.PaperSize = paperSize; 
                 
                 pd.DefaultPageSettings.Margins.Right = 0;
                 pd.DefaultPageSettings.Margins.Top = 0;

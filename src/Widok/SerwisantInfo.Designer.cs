@@ -75,17 +75,17 @@ namespace GeneratorLegitymacji.Widok
             this.lbLegitymacjaDataWystawieniaV = new System.Windows.Forms.Label();
             this.lbLegitymacjaNrLegitymacjiV = new System.Windows.Forms.Label();
             this.btPodgladAwers = new System.Windows.Forms.Button();
-            this.btWydrukAwers = new System.Windows.Forms.Button();
+            this.btDrukujAwers = new System.Windows.Forms.Button();
             this.btPodgladRewers = new System.Windows.Forms.Button();
             this.btDrukujRewers = new System.Windows.Forms.Button();
-            this.bgAwers = new System.Windows.Forms.GroupBox();
+            this.gbAwers = new System.Windows.Forms.GroupBox();
             this.gbRewers = new System.Windows.Forms.GroupBox();
             this.gbDaneSerwisanta.SuspendLayout();
             this.gbSzkolenia.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSzkolenia)).BeginInit();
             this.gbDaneFirmy.SuspendLayout();
             this.gbDaneLegitymacji.SuspendLayout();
-            this.bgAwers.SuspendLayout();
+            this.gbAwers.SuspendLayout();
             this.gbRewers.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -548,15 +548,15 @@ namespace GeneratorLegitymacji.Widok
             this.btPodgladAwers.UseVisualStyleBackColor = true;
             this.btPodgladAwers.Click += new System.EventHandler(this.btPodgladAwers_Click);
             // 
-            // btWydrukAwers
+            // btDrukujAwers
             // 
-            this.btWydrukAwers.Location = new System.Drawing.Point(24, 58);
-            this.btWydrukAwers.Name = "btWydrukAwers";
-            this.btWydrukAwers.Size = new System.Drawing.Size(75, 23);
-            this.btWydrukAwers.TabIndex = 5;
-            this.btWydrukAwers.Text = "Drukuj";
-            this.btWydrukAwers.UseVisualStyleBackColor = true;
-            this.btWydrukAwers.Click += new System.EventHandler(this.btDrukujAwers_Click);
+            this.btDrukujAwers.Location = new System.Drawing.Point(24, 58);
+            this.btDrukujAwers.Name = "btDrukujAwers";
+            this.btDrukujAwers.Size = new System.Drawing.Size(75, 23);
+            this.btDrukujAwers.TabIndex = 5;
+            this.btDrukujAwers.Text = "Drukuj";
+            this.btDrukujAwers.UseVisualStyleBackColor = true;
+            this.btDrukujAwers.Click += new System.EventHandler(this.btDrukujAwers_Click);
             // 
             // btPodgladRewers
             // 
@@ -578,16 +578,16 @@ namespace GeneratorLegitymacji.Widok
             this.btDrukujRewers.UseVisualStyleBackColor = true;
             this.btDrukujRewers.Click += new System.EventHandler(this.btDrukujRewers_Click);
             // 
-            // bgAwers
+            // gbAwers
             // 
-            this.bgAwers.Controls.Add(this.btPodgladAwers);
-            this.bgAwers.Controls.Add(this.btWydrukAwers);
-            this.bgAwers.Location = new System.Drawing.Point(411, 250);
-            this.bgAwers.Name = "bgAwers";
-            this.bgAwers.Size = new System.Drawing.Size(130, 100);
-            this.bgAwers.TabIndex = 8;
-            this.bgAwers.TabStop = false;
-            this.bgAwers.Text = "Awers";
+            this.gbAwers.Controls.Add(this.btPodgladAwers);
+            this.gbAwers.Controls.Add(this.btDrukujAwers);
+            this.gbAwers.Location = new System.Drawing.Point(411, 250);
+            this.gbAwers.Name = "gbAwers";
+            this.gbAwers.Size = new System.Drawing.Size(130, 100);
+            this.gbAwers.TabIndex = 8;
+            this.gbAwers.TabStop = false;
+            this.gbAwers.Text = "Awers";
             // 
             // gbRewers
             // 
@@ -606,7 +606,7 @@ namespace GeneratorLegitymacji.Widok
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(789, 612);
             this.Controls.Add(this.gbRewers);
-            this.Controls.Add(this.bgAwers);
+            this.Controls.Add(this.gbAwers);
             this.Controls.Add(this.gbDaneLegitymacji);
             this.Controls.Add(this.gbDaneFirmy);
             this.Controls.Add(this.gbSzkolenia);
@@ -623,7 +623,7 @@ namespace GeneratorLegitymacji.Widok
             this.gbDaneFirmy.PerformLayout();
             this.gbDaneLegitymacji.ResumeLayout(false);
             this.gbDaneLegitymacji.PerformLayout();
-            this.bgAwers.ResumeLayout(false);
+            this.gbAwers.ResumeLayout(false);
             this.gbRewers.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -673,14 +673,14 @@ namespace GeneratorLegitymacji.Widok
         private System.Windows.Forms.Label lbLegitymacjaDataWystawieniaV;
         private System.Windows.Forms.Label lbLegitymacjaNrLegitymacjiV;
         private System.Windows.Forms.Button btPodgladAwers;
-        private System.Windows.Forms.Button btWydrukAwers;
+        private System.Windows.Forms.Button btDrukujAwers;
         private System.Windows.Forms.DataGridViewTextBoxColumn Kasa;
         private System.Windows.Forms.DataGridViewTextBoxColumn Skrot;
         private System.Windows.Forms.DataGridViewTextBoxColumn Termin;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Obecnosc;
         private System.Windows.Forms.Button btPodgladRewers;
         private System.Windows.Forms.Button btDrukujRewers;
-        private System.Windows.Forms.GroupBox bgAwers;
+        private System.Windows.Forms.GroupBox gbAwers;
         private System.Windows.Forms.GroupBox gbRewers;
     }
 }
