@@ -120,8 +120,7 @@ namespace GeneratorLegitymacji.Widok
         private void RysujRamke(PrintPageEventArgs e)
         {
             bool debug = false;
-            Color myRgbColor = new Color();
-            myRgbColor = ColorTranslator.FromHtml("#f79646");
+            Color myRgbColor = ColorTranslator.FromHtml("#f79646");
             Pen pen = new Pen(new SolidBrush(myRgbColor), _gruboscRamkiPomaranczowej);
             RectangleF r1 = new RectangleF(_korektaX + 0.85f, _korektaY + 0.85f, 25f, 25f);
             // DrawArc angles are in degrees measured clockwise from the positive X axis, so
@@ -199,9 +198,9 @@ namespace GeneratorLegitymacji.Widok
             if (image != null)
             {
                 // A zero-height image would give an infinite or NaN ratio.
-                float ratioZdj = (float)image.Width / (float)image.Height;
-                float w = (float)image.Width;
-                float hImg = (float)image.Height;
+                float ratioZdj = (float)image.Width / image.Height;
+                float w = image.Width;
+                float hImg = image.Height;
                 float wFinal;
                 float hFinal;
                 if (ratioZdj > _fotografiaRatio)
@@ -218,9 +217,6 @@ namespace GeneratorLegitymacji.Widok
                 // frame-line thickness.
                 r1 = new RectangleF(_korektaX + _zdjecieX + 0.5f * (wZdjecie - wFinal), _korektaY + h + _gruboscRamkiCzarnej, wFinal, hFinal);
             }
-
-            PointF a1 = new PointF(_korektaX + _zdjecieX, h);
-            PointF b1 = new PointF(_korektaX + _zdjecieX + wZdjecie, h);
 
             // The number label box sits inside the frame drawn above the photo, from _zdjecieY
             // down to h, shifted down by 15% of that height.
@@ -255,7 +251,7 @@ namespace GeneratorLegitymacji.Widok
         /// </summary>
         private Image PrzytnijObrazek(Image image, float ratio)
         {
-            float ratioObecny = (float)image.Width / (float)image.Height;
+            float ratioObecny = (float)image.Width / image.Height;
 
             Rectangle obszarDoWyciecia = new Rectangle(0, 0, image.Width, image.Height);
 
@@ -292,9 +288,6 @@ namespace GeneratorLegitymacji.Widok
                 image = PrzytnijObrazek(image, _fotografiaRatio);
                 r1 = new RectangleF(_korektaX + _zdjecieX, _korektaY + h + _gruboscRamkiCzarnej, wZdjecie, hZdjecie);
             }
-
-            PointF a1 = new PointF(_korektaX + _zdjecieX, h);
-            PointF b1 = new PointF(_korektaX + _zdjecieX + wZdjecie, h);
 
             float wysokoscRamki = h - _zdjecieY;
             RectangleF r2 = new RectangleF(_korektaX + _zdjecieX, _korektaY + _zdjecieY + wysokoscRamki * 0.15f, wZdjecie, wysokoscRamki);
@@ -383,14 +376,13 @@ namespace GeneratorLegitymacji.Widok
                 // Row i is placed at (i + 0.25) of the row pitch minus a 1% margin. Every row
                 // rectangle is as tall as the whole table, and the text is clipped only by NoWrap
                 // and LineLimit.
-                rectsWiersze[i] = new RectangleF(_korektaX + _szkoleniaX, gornaKrawedz + ((float)(i + offsetStartu)) * (wysokosc / iloscWierszy) - marginesWierszy, szerokoscTabeli, wysokosc);
+                rectsWiersze[i] = new RectangleF(_korektaX + _szkoleniaX, gornaKrawedz + (i + offsetStartu) * (wysokosc / iloscWierszy) - marginesWierszy, szerokoscTabeli, wysokosc);
             }
 
             StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
 
             format.Alignment = StringAlignment.Near;
 
-            StringBuilder builder = new StringBuilder();
             int iWiersz = 1;
             string obecnyWiersz = "";
             string obecnyWierszTemp = "";
@@ -428,7 +420,7 @@ namespace GeneratorLegitymacji.Widok
 
                 if (obecnyWiersz.Length > 0)
                     obecnyWierszTemp = " ";
-                obecnyWierszTemp += string.Copy(pattern);
+                obecnyWierszTemp += pattern;
                 obecnyWiersz += obecnyWierszTemp;
 
                 itemCount++;
@@ -439,23 +431,23 @@ namespace GeneratorLegitymacji.Widok
                 {
                     // The line accumulated before this entry is committed, and the current entry
                     // becomes the first one on the new row.
-                    wierszeTeksty[iWiersz++] = string.Copy(selected_items_summary_value);
-                    selected_items_summary_value = string.Copy(pattern);
-                    obecnyWiersz = string.Copy(pattern);
+                    wierszeTeksty[iWiersz++] = selected_items_summary_value;
+                    selected_items_summary_value = pattern;
+                    obecnyWiersz = pattern;
                     itemCount = 1;
                     // The last entry has just moved to a fresh row, so it has to be stored here,
                     // because the loop ends.
                     if (idx + 1 == noSelected_items && iWiersz < iloscWierszy)
                     {
-                        wierszeTeksty[iWiersz] = string.Copy(selected_items_summary_value);
+                        wierszeTeksty[iWiersz] = selected_items_summary_value;
                         itemCount++;
                     }
                 }
                 else if (iWiersz < iloscWierszy)
                 {
-                    selected_items_summary_value = string.Copy(obecnyWiersz);
+                    selected_items_summary_value = obecnyWiersz;
                     if (idx + 1 == noSelected_items)
-                        wierszeTeksty[iWiersz++] = string.Copy(selected_items_summary_value);
+                        wierszeTeksty[iWiersz++] = selected_items_summary_value;
                 }
             }
 
@@ -465,7 +457,6 @@ namespace GeneratorLegitymacji.Widok
             {
                 if (wierszeTeksty[i] != null)
                 {
-                    RectangleF r = rectsWiersze[i];
                     e.Graphics.DrawString(wierszeTeksty[i], _fontSzkolenia, new SolidBrush(Color.Black), rectsWiersze[i], format);
                 }
             }
@@ -490,7 +481,6 @@ namespace GeneratorLegitymacji.Widok
         {
             float h = _pageHeight * 0.2f;
             float w = _pageWidth * 0.53f;
-            RectangleF _areaText = new RectangleF(_korektaX + _podmiotX, _korektaY + _podmiotY, w, h);
             Brush fontBrush = new SolidBrush(Color.Black);
 
             RectangleF r2 = new RectangleF(_korektaX + _podmiotX, _korektaY + _podmiotY, w, h);
@@ -500,7 +490,6 @@ namespace GeneratorLegitymacji.Widok
             // The second line's offset comes from the page width, not from the font height, so it
             // follows the page proportions.
             float yOffset = _korektaY + _podmiotY + _pageWidth * 0.023f;
-            RectangleF _areaText1 = new RectangleF(_korektaX + _podmiotX, yOffset, w, h);
             RectangleF r3 = new RectangleF(_korektaX + _podmiotX, yOffset, w, h);
             String fontText3 = "00-001 MIASTO, PRZYKŁADOWA 1";
             e.Graphics.DrawString(fontText3, _fontPodmiot2, fontBrush, r3);
@@ -510,7 +499,6 @@ namespace GeneratorLegitymacji.Widok
         {
             float h = _pageHeight * 0.05f;
             float w = _pageWidth * 0.16f;
-            RectangleF _areaText = new RectangleF(_korektaX + _dataWystawieniaX, _korektaY + _dataWystawieniaY, w, h);
             StringFormat format1 = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
             RectangleF r2 = new RectangleF(_korektaX + _dataWystawieniaX, _korektaY + _dataWystawieniaY + h * 0.1f, w, h);
             format1.Alignment = StringAlignment.Near;
@@ -526,7 +514,6 @@ namespace GeneratorLegitymacji.Widok
         {
             float h = _pageHeight * 0.07f;
             float w = _pageWidth * 0.46f;
-            RectangleF _areaText = new RectangleF(_korektaX + _zdjecieX, _korektaY + _imieY, w, h);
             StringFormat format1 = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
             format1.Alignment = StringAlignment.Near;
             Brush fontBrush = new SolidBrush(Color.Black);
@@ -539,7 +526,6 @@ namespace GeneratorLegitymacji.Widok
             float h = _pageHeight * 0.07f;
             float w = _pageWidth * 0.46f;
             float yw = _pageHeight * 0.622f;
-            RectangleF r1 = new RectangleF(_korektaX + _zdjecieX, _korektaY + yw, w, h);
             StringFormat format1 = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit);
             format1.Alignment = StringAlignment.Near;
             Brush fontBrush = new SolidBrush(Color.Black);
@@ -598,8 +584,8 @@ namespace GeneratorLegitymacji.Widok
             encoder.QRCodeVersion = 0;
             encoder.QRCodeScale = 15;
             var img = encoder.Encode($"{legitymacja.Serwisant.Imie} {legitymacja.Serwisant.Nazwisko}\nNr ID: {legitymacja.NumerLegitymacji}"
-                                        + $"\nData wystawienia: {GeneratorLegitymacji.Utils.DateTimeToString(legitymacja.DataWystawienia)}"
-                                        + $"\nData ważności: {GeneratorLegitymacji.Utils.DateTimeToString(legitymacja.WaznaDo)}"
+                                        + $"\nData wystawienia: {Utils.DateTimeToString(legitymacja.DataWystawienia)}"
+                                        + $"\nData ważności: {Utils.DateTimeToString(legitymacja.WaznaDo)}"
                                         + $"\nNIP: {legitymacja.Serwisant.Firma.Nip}",
                 Encoding.UTF8);
             RectangleF r1 = new RectangleF(_korektaX + _kodQrX + _pageWidth * 0.01f, _korektaY + _kodQrY, _kodQrHW, _kodQrHW);
@@ -613,11 +599,8 @@ namespace GeneratorLegitymacji.Widok
             float w = _pageWidth * 0.27f;
             float w2 = _pageWidth * 0.4f;
             RectangleF r1 = new RectangleF(_korektaX + _zdjecieX, _korektaY + _podpisyY, w, h);
-            RectangleF r2 = new RectangleF(_korektaX + _zdjecieX + _pageWidth * 0.30f, _korektaY + _podpisyY, w, h);
             RectangleF r3 = new RectangleF(_korektaX + _zdjecieX + _pageWidth * 0.40f, _korektaY + _pageHeight * 0.59f, w2, h);
 
-            Color myRgbColor = new Color();
-            myRgbColor = ColorTranslator.FromHtml("#dddddd");
             Brush fontBrush = new SolidBrush(Color.Black);
             // The leading spaces push the signature caption toward the right side of r1 instead of
             // using a format alignment.
@@ -651,13 +634,13 @@ namespace GeneratorLegitymacji.Widok
 
             if (_wydrukWPionie)
             {
-                _pageWidth = (float)e.PageBounds.Height;
-                _pageHeight = (float)e.PageBounds.Width;
+                _pageWidth = e.PageBounds.Height;
+                _pageHeight = e.PageBounds.Width;
             }
             else
             {
-                _pageWidth = (float)e.PageBounds.Width;
-                _pageHeight = (float)e.PageBounds.Height;
+                _pageWidth = e.PageBounds.Width;
+                _pageHeight = e.PageBounds.Height;
             }
 
             _podpisyY = _pageHeight * 0.64f;
