@@ -211,7 +211,6 @@ namespace GeneratorLegitymacji
                 DataTable dt2 = GetDataTable(cmd2);
                 if (dt2.Rows != null && dt2.Rows.Count > 0)
                 {
-                    int idSerwisanta = Convert.ToInt32(dt2.Rows[0][0]);
                     // Uses IdLegitymacji from the first query.
                     leg.Szkolenia = DataBase.PobierzSzkolenia(leg.IdLegitymacji);
                 }
@@ -317,7 +316,7 @@ namespace GeneratorLegitymacji
                     {
                         // idl is NULL only for training types the card has no szkolenia row for,
                         // so zdawalne is true exactly when this card has a matching training.
-                        zdawalne = dr[4].ToString() == "" ? false : true;
+                        zdawalne = dr[4].ToString() != "";
                         // Convert.ToDateTime throws on a NULL termin, leaving data at
                         // DateTime.MinValue; zdawalne is set first so the exception does not skip
                         // it.

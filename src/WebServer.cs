@@ -53,9 +53,9 @@ namespace GeneratorLegitymacji
 
             int pos = 0;
 
-            while (reader.EndOfStream == false && pos < 65535)
+            while (reader.EndOfStream == false && pos < buffer.Length)
             {
-                pos += reader.Read(buffer, pos, 65535 - pos);
+                pos += reader.Read(buffer, pos, buffer.Length - pos);
             }
 
             if (pos > 0)
